@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine's ScriptableObject: a data object made by CreateInstance.
+using System;
+
+namespace UnityEngine
+{
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject
+        {
+            return Activator.CreateInstance<T>();
+        }
+    }
+}
