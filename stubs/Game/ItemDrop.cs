@@ -13,7 +13,7 @@ public class ItemDrop : MonoBehaviour
         public class SharedData
         {
             public HitData.DamageTypes m_damages;
-            public int m_maxStackSize = 1;
+            public int m_maxStackSize;
             public Attack m_attack = new Attack();
         }
     }
@@ -35,5 +35,5 @@ public class Attack
     public bool m_bowDraw;
     public float m_drawDurationMin;
     public float m_drawStaminaDrain;
-    public string m_drawAnimationState = "";
+    public string m_drawAnimationState;
 }

@@ -4,14 +4,14 @@ using UnityEngine;
 public class Recipe : ScriptableObject
 {
     public ItemDrop m_item;
-    public int m_amount = 1;
-    public bool m_enabled = true;
-    public float m_qualityResultAmountMultiplier = 1;
+    public int m_amount;
+    public bool m_enabled;
+    public float m_qualityResultAmountMultiplier;
     public CraftingStation m_craftingStation;
     public CraftingStation m_repairStation;
-    public int m_minStationLevel = 1;
+    public int m_minStationLevel;
     public bool m_requireOnlyOneIngredient;
-    public Piece.Requirement[] m_resources = new Piece.Requirement[0];
+    public Piece.Requirement[] m_resources;
 }
 
 public class Piece : MonoBehaviour
@@ -19,10 +19,10 @@ public class Piece : MonoBehaviour
     public class Requirement
     {
         public ItemDrop m_resItem;
-        public int m_amount = 1;
+        public int m_amount;
         public int m_extraAmountOnlyOneIngredient;
-        public int m_amountPerLevel = 1;
-        public bool m_recover = true;
+        public int m_amountPerLevel;
+        public bool m_recover;
     }
 }
 
