@@ -48,9 +48,8 @@ namespace Javelins.Functions
             // Single throws when no embedded resource name ends in the filename, and also when
             // more than one does, so a second resource with the same suffix would stop loading.
             var resourceName = execAssembly.GetManifestResourceNames().Single(str => str.EndsWith(filename));
-            // The stream is disposed when the method returns, right after LoadFromStream, which
-            // reads the bundle header synchronously.
-            using var stream = execAssembly.GetManifestResourceStream(resourceName);
+            // The stream stays open, as the bundle reads its assets from it when they are loaded.
+            var stream = execAssembly.GetManifestResourceStream(resourceName);
             return AssetBundle.LoadFromStream(stream);
         }
     }
