@@ -1,4 +1,3 @@
-using System;
 using BepInEx.Configuration;
 using Javelins.Utils;
 
@@ -140,7 +139,7 @@ namespace Javelins.Functions
             string jav = Localization.instance.Localize("$bsj_javelin_blackmetal").Trim();
             // The final true is passed through to Plugin's config helper for every entry in this
             // class; its meaning lies with that helper, so keep it consistent when adding entries.
-            _blackMetalPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 85.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 200), Array.Empty<object>()), true);                                
+            _blackMetalPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 85.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 200)), true);                                
             _blackMetalEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             // Craft amount has no range set, so zero or negative values reach the recipe as
             // written.
@@ -167,7 +166,7 @@ namespace Javelins.Functions
         private static void Carapace()
         {
             string jav = Localization.instance.Localize("$bsj_javelin_carapace").Trim();
-            _carapacePierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 115.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 200), Array.Empty<object>()), true);
+            _carapacePierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 115.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 200)), true);
             _carapaceEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             _carapaceCraftAmount = Plugin._Instance.config(jav, "Craft Amount", 5, new ConfigDescription(_amountDesc), true);
             _carapaceMat1 = Plugin._Instance.config(jav, "Required Material 1", "Carapace:5", new ConfigDescription(_matDesc), true);
@@ -204,10 +203,10 @@ namespace Javelins.Functions
             string jav = Localization.instance.Localize("$bsj_javelin_fire").Trim();
             // Fire damage is a second damage type added on top of pierce; the default 12 fire plus
             // 35 pierce gives 47 per hit before any game scaling.
-            _fireFireDamage = Plugin._Instance.config(jav, "Fire Damage", 12.0f, new ConfigDescription("Base fire damage.", new AcceptableValueRange<float>(1, 50), Array.Empty<object>()), true);                        
+            _fireFireDamage = Plugin._Instance.config(jav, "Fire Damage", 12.0f, new ConfigDescription("Base fire damage.", new AcceptableValueRange<float>(1, 50)), true);                        
             // The fire javelin caps pierce at 50 while its ingredient, the bronze javelin, allows
             // 100, so raising bronze does not raise the fire tier.
-            _firePierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 35.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50), Array.Empty<object>()), true);                                    
+            _firePierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 35.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50)), true);                                    
             _fireEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             _fireCraftAmount = Plugin._Instance.config(jav, "Craft Amount", 5, new ConfigDescription(_amountDesc), true);
             // This ingredient is another javelin from this mod, named by its prefab name. Five
@@ -221,7 +220,7 @@ namespace Javelins.Functions
         private static void Flint()
         {
             string jav = Localization.instance.Localize("$bsj_javelin_flint").Trim();
-            _flintPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 20.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50), Array.Empty<object>()), true);                                            
+            _flintPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 20.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50)), true);                                            
             _flintEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             _flintCraftAmount = Plugin._Instance.config(jav, "Craft Amount", 5, new ConfigDescription(_amountDesc), true);
             _flintMat1 = Plugin._Instance.config(jav, "Required Material 1", "Flint:5", new ConfigDescription(_matDesc), true);
@@ -232,7 +231,7 @@ namespace Javelins.Functions
         private static void Frost()
         {
             string jav = Localization.instance.Localize("$bsj_javelin_frost").Trim();
-            _frostFrostDamage = Plugin._Instance.config(jav, "Frost Damage", 20.0f, new ConfigDescription("Base frost damage.", new AcceptableValueRange<float>(1, 50), Array.Empty<object>()), true);                                            
+            _frostFrostDamage = Plugin._Instance.config(jav, "Frost Damage", 20.0f, new ConfigDescription("Base frost damage.", new AcceptableValueRange<float>(1, 50)), true);                                            
             _frostPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 75.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 100), new ConfigurationManagerAttributes { ShowRangeAsPercent = false }), true);                        
             _frostEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             _frostCraftAmount = Plugin._Instance.config(jav, "Craft Amount", 5, new ConfigDescription(_amountDesc), true);
@@ -246,7 +245,7 @@ namespace Javelins.Functions
         private static void Poison()
         {
             string jav = Localization.instance.Localize("$bsj_javelin_poison").Trim();
-            _poisonPoisonDamage = Plugin._Instance.config(jav, "Poison Damage", 16.0f, new ConfigDescription("Base poison damage.", new AcceptableValueRange<float>(1, 50), Array.Empty<object>()), true);
+            _poisonPoisonDamage = Plugin._Instance.config(jav, "Poison Damage", 16.0f, new ConfigDescription("Base poison damage.", new AcceptableValueRange<float>(1, 50)), true);
             _poisonPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 55.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 100), new ConfigurationManagerAttributes { ShowRangeAsPercent = false }), true);                        
             _poisonEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             _poisonCraftAmount = Plugin._Instance.config(jav, "Craft Amount", 5, new ConfigDescription(_amountDesc), true);
@@ -261,7 +260,7 @@ namespace Javelins.Functions
         private static void Stone()
         {
             string jav = Localization.instance.Localize("$bsj_javelin_stone").Trim();
-            _stonePierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 16.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50), Array.Empty<object>()), true);                                    
+            _stonePierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 16.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50)), true);                                    
             _stoneEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             _stoneCraftAmount = Plugin._Instance.config(jav, "Craft Amount", 5, new ConfigDescription(_amountDesc), true);
             _stoneMat1 = Plugin._Instance.config(jav, "Required Material 1", "Stone:10", new ConfigDescription(_matDesc), true);
@@ -287,7 +286,7 @@ namespace Javelins.Functions
         private static void Wood()
         {
             string jav = Localization.instance.Localize("$bsj_javelin_wood").Trim();
-            _woodPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 10.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50), Array.Empty<object>()), true);                                    
+            _woodPierceDamage = Plugin._Instance.config(jav, "Pierce Damage", 10.0f, new ConfigDescription("Base pierce damage.", new AcceptableValueRange<float>(1, 50)), true);                                    
             _woodEnable = Plugin._Instance.config(jav, "Recipe", true, new ConfigDescription(_enableDesc), true);
             _woodCraftAmount = Plugin._Instance.config(jav, "Craft Amount", 5, new ConfigDescription(_amountDesc), true);
             // The default "Wood:10" names a base game item, not a javelin.

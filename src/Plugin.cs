@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -32,7 +31,7 @@ namespace Javelins
             _Instance = this;
             AddTranslations();
 
-            _javelinStackSize = config("General", "Javelin Stack Size", 10, new ConfigDescription("Max stack size of every javelin.", new AcceptableValueRange<int>(1, 100), Array.Empty<object>()), true);
+            _javelinStackSize = config("General", "Javelin Stack Size", 10, new ConfigDescription("Max stack size of every javelin.", new AcceptableValueRange<int>(1, 100)), true);
             _enableAim = config("General", "Aim", Toggle.On, new ConfigDescription("Hold the attack to draw and aim a javelin like a bow."), true);
 
             ConfigSetup.Init();
