@@ -8,7 +8,7 @@ using Xunit;
 namespace Javelins.Tests
 {
     /// <summary>
-    /// The rules and error paths that the jobs rest on.
+    /// The rules and error paths that the features rest on.
     /// </summary>
     [Collection("Host")]
     public class RuleTests

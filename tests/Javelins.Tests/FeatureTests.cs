@@ -7,10 +7,10 @@ using Xunit;
 namespace Javelins.Tests
 {
     /// <summary>
-    /// One test a job, through the plugin started as the example starts it.
+    /// One test a feature, through the plugin started as the example starts it.
     /// </summary>
     [Collection("Host")]
-    public class JobTests
+    public class FeatureTests
     {
         private static readonly string[] _javelins =
         {
